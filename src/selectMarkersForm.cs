@@ -564,7 +564,7 @@ namespace signalViewer {
             this.label1.Name = "label1";
             this.label1.Size = new Size(801, 13);
             this.label1.TabIndex = 2;
-            this.label1.Text = "Example: A;B;#TIME(1500,3000)  selects  marks containing characters \"A\" and \"B\" in their INFO field. Selected marks must exists only between samples 1500 and 3000";
+            this.label1.Text = "Example: A;B;#TIME(1500:3000)  selects  marks containing characters \"A\" and \"B\" in their INFO field. Selected marks must exists only between samples 1500 and 3000";
             this.label1.Click += new EventHandler(this.label1_Click);
             // 
             // label2
