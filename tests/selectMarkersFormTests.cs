@@ -9,43 +9,8 @@ namespace signalViewer {
 
     public class selectMarkersFormTests {
 
-        static List<selectionMember> marks;
-        static mainView mv;
-
-        // Two channels of 10000 samples at 250 Hz and five marks, as the viewer would hold them.
-        public selectMarkersFormTests() {
-            mainView.sampleFrequency = 250;
-            if(mv==null) {
-                mv = new mainView();
-                foreach(string name in new string[] { "ECG", "ECG2" }) {
-                    graphPanel gp = new graphPanel();
-                    gp.channelName = name;
-                    dataCacheItem dc = new dataCacheItem();
-                    dc.data.AddRange(new float[10000]);
-                    gp.dataCache.Add(dc);
-                    mv.gpList.Add(gp);
-                }
-                marks = new List<selectionMember>() {
-                    mark(500, 500, "QRS", mv.gpList[0], 0.9f, "1"),
-                    mark(1200, 1800, "artifact", mv.gpList[0], 0.4f, "2"),
-                    mark(3000, 3000, "QRS", mv.gpList[1], 0.7f, "1"),
-                    mark(6000, 7500, "spindle", mv.gpList[1], 0.95f, "3"),
-                    mark(9000, 9000, "QRS noise", mv.gpList[0], 0.2f, "2")
-                };
-            }
-            graphPanel.selectionAreas = marks;
-        }
-
-        static selectionMember mark(int left, int right, string info, graphPanel channel, float validity, string group) {
-            selectionMember mm = new selectionMember();
-            mm.leftIndex = left;
-            mm.rightIndex = right;
-            mm.info = info;
-            mm.linkedChannel = channel;
-            mm.validity = validity;
-            mm.group = group;
-            return mm;
-        }
+        static mainView mv = Program.makeViewer();
+        static List<selectionMember> marks = graphPanel.selectionAreas;
 
         [Theory]
         [InlineData("QRS;!noise", "0 2")]
@@ -97,8 +62,6 @@ namespace signalViewer {
 
         [Fact]
         public void userClicksQuickInsertAndEditsTheFilter() {
-            graphPanel.leftI = 0;
-            graphPanel.rightI = 2500;
             mv.Show();
             using(selectMarkersForm smf = new selectMarkersForm()) {
                 smf.Show();
