@@ -83,11 +83,10 @@ namespace signalViewer {
 
                     // detects inversion by '!'
                     bool not = false;
-                    // Any '!' anywhere in the item sets negation, but only the text-based branches
-                    // skip exactly one leading character through invert. #TIME only matches when
-                    // the item starts with "#TIME(", so a negated time item falls through to the
-                    // text filter instead.
-                    not=(item.IndexOf('!') > -1);
+                    // Only a leading '!' sets negation, and the branches skip it through invert.
+                    // #TIME only matches when the item starts with "#TIME(", so a negated time item
+                    // falls through to the text filter instead.
+                    not=(item.IndexOf('!') == 0);
                     int invert=not?1:0 ;
 
                     // detects #TIME(x:y) construction
@@ -128,7 +127,8 @@ namespace signalViewer {
                             if((mm.leftIndex<time1)||(mm.rightIndex>time2))
                                 pass=false;
 
-                        } catch(Exception) {
+                        } catch(Exception ex) {
+                            err=ex.Message;
                             pass=false;
                             // A parse failure excludes the marker without applying negation. The
                             // loop then stops at its next pass check.
@@ -211,10 +211,13 @@ namespace signalViewer {
                         string sv=item.Substring(7+invert).Replace('.', mainView.wdp);
                         int index=input.IndexOf(mm);
                         // Index is the marker's position in the unfiltered input list, not in the
-                        // result. Convert.ToInt16 throws on an empty or non-numeric value such as
-                        // the bare "#INDEX=" that button11 inserts, and nothing here catches that
-                        // exception.
-                        pass=(Convert.ToInt16(sv)==index);
+                        // result.
+                        int limit;
+                        if(!int.TryParse(sv, out limit)) {
+                            pass=false;    // filter out if parsing failed
+                            continue;  // ignore more filters at once (we are computing a single marker)
+                        }
+                        pass=(limit==index);
 
                         pass=checkNegate(pass, not);
                     }
@@ -223,7 +226,11 @@ namespace signalViewer {
                     else if(item.Length>7+invert && item.IndexOf("#INDEX>")==invert) {
                         string sv=item.Substring(7+invert).Replace('.', mainView.wdp);
                         int index=input.IndexOf(mm);
-                        int limit=(Convert.ToInt16(sv));
+                        int limit;
+                        if(!int.TryParse(sv, out limit)) {
+                            pass=false;    // filter out if parsing failed
+                            continue;  // ignore more filters at once (we are computing a single marker)
+                        }
                         pass=index>limit;
 
                         pass=checkNegate(pass, not);
@@ -233,7 +240,11 @@ namespace signalViewer {
                     else if(item.Length>7+invert && item.IndexOf("#INDEX<")==invert) {
                         string sv=item.Substring(7+invert).Replace('.', mainView.wdp);
                         int index=input.IndexOf(mm);
-                        int limit=(Convert.ToInt16(sv));
+                        int limit;
+                        if(!int.TryParse(sv, out limit)) {
+                            pass=false;    // filter out if parsing failed
+                            continue;  // ignore more filters at once (we are computing a single marker)
+                        }
                         pass=index<limit;
 
                         pass=checkNegate(pass, not);
@@ -246,7 +257,7 @@ namespace signalViewer {
                         // An ordinal string comparison, so "1" and "1.0" are different groups.
                         // Replacing '.' with the decimal separator also changes the group text
                         // being compared.
-                        pass=mm.group.Equals(sv);
+                        pass=sv.Equals(mm.group);
 
                         pass=checkNegate(pass, not);
                     }
@@ -256,12 +267,14 @@ namespace signalViewer {
                         float f=float.NaN;
                         if(float.TryParse(sv, out f)) {
                             try {
-                                // When the group is null or not numeric, pass keeps its earlier
-                                // value, which is true at this point, before negation is applied.
+                                // When the group is null, pass keeps its earlier value, which is
+                                // true at this point, before negation is applied; a group that is
+                                // not numeric filters the mark out.
                                 if(mm.group!=null)
                                     pass=Convert.ToSingle(mm.group) > f;
                             } catch {
-
+                                pass=false;    // filter out if parsing failed
+                                continue;
                             }
                         } else {
                             pass=false;    // filter out if parsing failed
@@ -278,7 +291,8 @@ namespace signalViewer {
                                 if(mm.group!=null)
                                     pass=Convert.ToSingle(mm.group) < f;
                             } catch {
-
+                                pass=false;    // filter out if parsing failed
+                                continue;
                             }
                         } else {
                             pass=false;    // filter out if parsing failed
@@ -291,8 +305,7 @@ namespace signalViewer {
                     // if no '|' is detected after filter character
                     else if(item.IndexOf('|')==-1) {
                         // Plain text matches anywhere within the marker's info label. The first
-                        // character is dropped only when the item contains '!' anywhere, so "a!b"
-                        // searches for "!b".
+                        // character is dropped only when it is '!'.
                         pass=mm.info.IndexOf(item.Substring(invert))>=0;  // detect anywhere within marker's INFO label string
                         pass=checkNegate(pass, not);
                     }
@@ -304,7 +317,7 @@ namespace signalViewer {
                         bool orPass=false;
                         string[] orms=item.Split('|');
                         for(int j=0 ; j<orms.Length ; j++) {
-                            bool invertOr=orms[j].IndexOf('!')>-1;
+                            bool invertOr=orms[j].IndexOf('!')==0;
                             bool currentOrPass=mm.info.IndexOf(orms[j].Substring(invertOr?1:0))>=0;
                             currentOrPass=checkNegate(currentOrPass, invertOr);
                             orPass|=currentOrPass;
@@ -363,11 +376,12 @@ namespace signalViewer {
                 if(filter==null)
                     filter="";
                 // Enter recomputes only when the text differs from the last filter that was
-                // applied.
+                // applied; otherwise that filter's result stands and OK is enabled again.
                 if(!filter.Equals(textBox1.Text)) {
                     filter=textBox1.Text;
                     computeResult();
-                }
+                } else
+                    okButton.Enabled=true;
 
             }
         }
@@ -509,6 +523,10 @@ namespace signalViewer {
         protected override void Dispose(bool disposing) {
             if(disposing && (components != null)) {
                 components.Dispose();
+            }
+            if(disposing) {
+                markerPen.Dispose();
+                markerPenNotUsed.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -725,7 +743,7 @@ namespace signalViewer {
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.CancelButton = this.okButton;
+            this.CancelButton = this.button3;
             this.ClientSize = new Size(837, 212);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.button11);

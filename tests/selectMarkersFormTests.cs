@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -34,6 +35,8 @@ namespace signalViewer {
         [InlineData("#INDEX=2", "2")]
         [InlineData("#INDEX>2", "3 4")]
         [InlineData("#INDEX<2", "0 1")]
+        [InlineData("#INDEX=x", "")]
+        [InlineData("#INDEX<40000", "0 1 2 3 4")]
         [InlineData("#GROUP=1", "0 2")]
         [InlineData("#GROUP>1", "1 3 4")]
         [InlineData("#GROUP<2", "0 2")]
@@ -51,12 +54,30 @@ namespace signalViewer {
         }
 
         [Fact]
+        public void getMarkersOfAMarkWithoutGroup() {
+            Assert.Empty(selectMarkersForm.getMarkers("#GROUP=1", new List<selectionMember> { new selectionMember() }));
+        }
+
+        [Fact]
         public void callerSetsFilterAndReadsResult() {
             using(selectMarkersForm smf = new selectMarkersForm()) {
                 Assert.Equal(5, smf.result.Count);
                 smf.setFilter("QRS;#CHANNEL(ECG2)");
                 Assert.Equal("QRS;#CHANNEL(ECG2)", smf.filter);
                 Assert.Equal(new[] { marks[2] }, smf.result);
+            }
+        }
+
+        [Fact]
+        public void userPressesEscapeToCancel() {
+            mv.Show();
+            using(selectMarkersForm smf = new selectMarkersForm()) {
+                smf.Show();
+                Application.DoEvents();
+                TextBox textBox = (TextBox)smf.Controls.Find("textBox1", true)[0];
+                Message escape = Message.Create(textBox.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);  // WM_KEYDOWN
+                Assert.True(textBox.PreProcessMessage(ref escape));
+                Assert.Equal(DialogResult.Cancel, smf.DialogResult);
             }
         }
 
