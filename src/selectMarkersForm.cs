@@ -64,14 +64,14 @@ namespace signalViewer {
             if( (input==null || input.Count==0) )
                 return result; // no markers to filter
 
-            string[] filtr2 = filtr.Split(';');
+            string[] items = filtr.Split(';');
 
             err = "";
 
             // each filter is tested against every marker in the input
             foreach(selectionMember mm in input) {
                 bool pass = true;
-                foreach(string item in filtr2) {
+                foreach(string item in items) {
 
                     // stops testing next filters if any assumed test fails
                     if(!pass)
@@ -315,10 +315,10 @@ namespace signalViewer {
                         // alternative is negated on its own, and the '!' on the item as a whole is
                         // not applied here.
                         bool orPass=false;
-                        string[] orms=item.Split('|');
-                        for(int j=0 ; j<orms.Length ; j++) {
-                            bool invertOr=orms[j].IndexOf('!')==0;
-                            bool currentOrPass=mm.info.IndexOf(orms[j].Substring(invertOr?1:0))>=0;
+                        string[] alternatives=item.Split('|');
+                        for(int j=0 ; j<alternatives.Length ; j++) {
+                            bool invertOr=alternatives[j].IndexOf('!')==0;
+                            bool currentOrPass=mm.info.IndexOf(alternatives[j].Substring(invertOr?1:0))>=0;
                             currentOrPass=checkNegate(currentOrPass, invertOr);
                             orPass|=currentOrPass;
                         }
@@ -410,7 +410,7 @@ namespace signalViewer {
                 e.Graphics.DrawString(err, SystemFonts.DefaultFont, Brushes.White, pbx.Width/2, pbx.Height/2, mainView.sfc);
                 return;
             } else {
-                int pasek=16;
+                int textStripHeight=16;
                 // The horizontal scale maps sample indices to pixels using the length of the first
                 // data cache of the first graph panel. For example, 837 px over 100000 samples
                 // puts sample 50000 at x = 418.
@@ -426,9 +426,9 @@ namespace signalViewer {
                     // not.
                     if(left!=last) {
                         if(result.Contains(mm))
-                            e.Graphics.DrawLine(markerPen, left, pasek, left, pbx.Height);
+                            e.Graphics.DrawLine(markerPen, left, textStripHeight, left, pbx.Height);
                         else
-                            e.Graphics.DrawLine(markerPenNotUsed, left, pasek, left, pbx.Height);
+                            e.Graphics.DrawLine(markerPenNotUsed, left, textStripHeight, left, pbx.Height);
                         last=left;
                     }
                 }
