@@ -414,7 +414,7 @@ namespace signalViewer {
                 // The horizontal scale maps sample indices to pixels using the length of the first
                 // data cache of the first graph panel. For example, 837 px over 100000 samples
                 // puts sample 50000 at x = 418.
-                float factor=((float)pbx.Width)/(float)(mv.gpList[0].dataCache[0].data.Count);
+                float factor=((float)pbx.Width)/mv.gpList[0].dataCache[0].data.Count;
                 string txt="Marks selected: "+result.Count;
                 e.Graphics.DrawString(txt, SystemFonts.DefaultFont, Brushes.White, 2, 1);
 
@@ -480,7 +480,7 @@ namespace signalViewer {
 
         private void selectMarkersForm_Load(object sender, EventArgs e) {
             // Assumes the first open form is the mainView. The cast throws if it is not.
-            mv=(mainView)System.Windows.Forms.Application.OpenForms[0];
+            mv=(mainView)Application.OpenForms[0];
         }
 
         private void button3_Click(object sender, EventArgs e) {
